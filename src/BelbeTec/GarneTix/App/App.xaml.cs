@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace TimeSpanEditor
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace GarneTix.Types
+{
+    public enum EditingModes
+    {
+        None,
+        Add,
+        Edit,
+        Load
+    }
+}
