@@ -201,7 +201,7 @@ namespace GarneTix.Types
         public TimeSpan? Day1End
         {
             get { return _Day1End; }
-            set { if (_Day1End == value) return; _Day1End = value; OnPropertyChanged("Day1End"); SyncEnds(_Day1End);
+            set { if (_Day1End == value) return; _Day1End = value; OnPropertyChanged("Day1End"); if (_IsDay1TimeSynced) SyncEnds(_Day1End);
             }
         }
         [System.ComponentModel.DataObjectField(false, false, false)]
@@ -233,7 +233,7 @@ namespace GarneTix.Types
         public TimeSpan? Day2End
         {
             get { return _Day2End; }
-            set { if (_Day2End == value) return; _Day2End = value; OnPropertyChanged("Day2End"); SyncEnds(_Day2End); }
+            set { if (_Day2End == value) return; _Day2End = value; OnPropertyChanged("Day2End"); if (_IsDay2TimeSynced) SyncEnds(_Day2End); }
         }
         [System.ComponentModel.DataObjectField(false, false, false)]
         public TimeSpan? Day3Start
@@ -264,7 +264,7 @@ namespace GarneTix.Types
         public TimeSpan? Day3End
         {
             get { return _Day3End; }
-            set { if (_Day3End == value) return; _Day3End = value; OnPropertyChanged("Day3End"); SyncEnds(_Day3End); }
+            set { if (_Day3End == value) return; _Day3End = value; OnPropertyChanged("Day3End"); if (_IsDay3TimeSynced) SyncEnds(_Day3End); }
         }         [System.ComponentModel.DataObjectField(false, false, false)]
         public TimeSpan? Day4Start
         {
@@ -294,7 +294,7 @@ namespace GarneTix.Types
         public TimeSpan? Day4End
         {
             get { return _Day4End; }
-            set { if (_Day4End == value) return; _Day4End = value; OnPropertyChanged("Day4End"); SyncEnds(_Day4End); }
+            set { if (_Day4End == value) return; _Day4End = value; OnPropertyChanged("Day4End"); if (_IsDay4TimeSynced) SyncEnds(_Day4End); }
         }
         [System.ComponentModel.DataObjectField(false, false, false)]
         public TimeSpan? Day5Start
@@ -325,7 +325,7 @@ namespace GarneTix.Types
         public TimeSpan? Day5End
         {
             get { return _Day5End; }
-            set { if (_Day5End == value) return; _Day5End = value; OnPropertyChanged("Day5End"); SyncEnds(_Day5End); }
+            set { if (_Day5End == value) return; _Day5End = value; OnPropertyChanged("Day5End"); if (_IsDay5TimeSynced) SyncEnds(_Day5End); }
         }         [System.ComponentModel.DataObjectField(false, false, false)]
         public TimeSpan? Day6Start
         {
@@ -355,7 +355,7 @@ namespace GarneTix.Types
         public TimeSpan? Day6End
         {
             get { return _Day6End; }
-            set { if (_Day6End == value) return; _Day6End = value; OnPropertyChanged("Day6End"); SyncEnds(_Day6End); }
+            set { if (_Day6End == value) return; _Day6End = value; OnPropertyChanged("Day6End"); if (_IsDay6TimeSynced) SyncEnds(_Day6End); }
         }
         [System.ComponentModel.DataObjectField(false, false, false)]
         public TimeSpan? Day7Start
@@ -386,7 +386,7 @@ namespace GarneTix.Types
         public TimeSpan? Day7End
         {
             get { return _Day7End; }
-            set { if (_Day7End == value) return; _Day7End = value; OnPropertyChanged("Day7End"); SyncEnds(_Day7End); }
+            set { if (_Day7End == value) return; _Day7End = value; OnPropertyChanged("Day7End"); if (_IsDay7TimeSynced) SyncEnds(_Day7End); }
         }
 
         [System.ComponentModel.DataObjectField(false, false, false)]
