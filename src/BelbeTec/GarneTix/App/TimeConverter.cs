@@ -9,6 +9,7 @@ namespace TimeSpanEditor
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
+            if (value is TimeSpan) return new DateTime(((TimeSpan)value).Ticks).ToString("h:mm tt", CultureInfo.InvariantCulture);
             return Binding.DoNothing;
         }
 
@@ -25,7 +26,7 @@ namespace TimeSpanEditor
                 {
                     if (time.Length > 2 && time[2].ToUpper() == "PM" && int.Parse(time[0]) < 12)
                         return new TimeSpan(int.Parse(time[0]) + 12, int.Parse(time[1]), 0);
-                    if (time.Length > 2 && time[2].ToUpper() == "AM" && int.Parse(time[0]) > 12)
+                    if (time.Length > 2 && time[2].ToUpper() == "AM" && int.Parse(time[0]) >= 12)
                         return new TimeSpan(int.Parse(time[0]) - 12, int.Parse(time[1]), 0);
 
                     return new TimeSpan(int.Parse(time[0]), int.Parse(time[1]), 0);
