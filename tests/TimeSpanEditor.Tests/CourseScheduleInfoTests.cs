@@ -35,6 +35,13 @@ namespace TimeSpanEditor.Tests
             info.Day1Start = At(8, 0);
             Assert.Equal(At(13, 0), info.Day3Start);
             Assert.Equal(At(10, 0), info.Day7End);
+
+            info.Day1Start = null;
+            Assert.Null(info.Day7Start);
+            Assert.Equal(At(10, 0), info.Day7End);
+            info.Day3End = null;
+            info.Day3Start = null;
+            Assert.Null(info.Day3End);
         }
 
         [Fact]

@@ -184,6 +184,7 @@ namespace GarneTix.Types
                 _Day1Start = value;
                 OnPropertyChanged("Day1Start");
                 if (_IsDay1TimeSynced) SyncStarts(_Day1Start);
+                if (value == null) return;
                 if (_Day1End == null )
                 {
                     Day1End = value.Value.Add(new TimeSpan(0, 30,0));
@@ -216,6 +217,7 @@ namespace GarneTix.Types
                 _Day2Start = value;
                 OnPropertyChanged("Day2Start");
                 if (_IsDay2TimeSynced) SyncStarts(_Day2Start);
+                if (value == null) return;
                 if (_Day2End == null)
                 {
                     Day2End = value.Value.Add(new TimeSpan(0, 30, 0));
@@ -247,6 +249,7 @@ namespace GarneTix.Types
                 _Day3Start = value;
                 OnPropertyChanged("Day3Start");
                 if (_IsDay3TimeSynced) SyncStarts(_Day3Start);
+                if (value == null) return;
                 if (_Day3End == null)
                 {
                     Day3End = value.Value.Add(new TimeSpan(0, 30, 0));
@@ -277,6 +280,7 @@ namespace GarneTix.Types
                 _Day4Start = value;
                 OnPropertyChanged("Day4Start");
                 if (_IsDay4TimeSynced) SyncStarts(_Day4Start);
+                if (value == null) return;
                 if (_Day4End == null)
                 {
                     Day4End = value.Value.Add(new TimeSpan(0, 30, 0));
@@ -308,6 +312,7 @@ namespace GarneTix.Types
                 _Day5Start = value;
                 OnPropertyChanged("Day5Start");
                 if (_IsDay5TimeSynced) SyncStarts(_Day5Start);
+                if (value == null) return;
                 if (_Day5End == null)
                 {
                     Day5End = value.Value.Add(new TimeSpan(0, 30, 0));
@@ -338,6 +343,7 @@ namespace GarneTix.Types
                 _Day6Start = value;
                 OnPropertyChanged("Day6Start");
                 if (_IsDay6TimeSynced) SyncStarts(_Day6Start);
+                if (value == null) return;
                 if (_Day6End == null)
                 {
                     Day6End = value.Value.Add(new TimeSpan(0, 30, 0));
@@ -369,6 +375,7 @@ namespace GarneTix.Types
                 _Day7Start = value;
                 OnPropertyChanged("Day7Start");
                 if (_IsDay7TimeSynced) SyncStarts(_Day7Start);
+                if (value == null) return;
                 if (_Day7End == null)
                 {
                     Day7End = value.Value.Add(new TimeSpan(0, 30, 0));
