@@ -9,9 +9,7 @@ namespace TimeSpanEditor
         #region >> Constructors
         public MainWindow()
         {
-            GarneTix.Types.CourseScheduleInfo DT = new GarneTix.Types.CourseScheduleInfo();
-
-            this.DataContext = DT;
+            this.DataContext = new CourseScheduleInfo();
             InitializeComponent(); 
         }
        #endregion
