@@ -202,8 +202,7 @@ namespace GarneTix.Types
         public TimeSpan? Day1End
         {
             get { return _Day1End; }
-            set { if (_Day1End == value) return; _Day1End = value; OnPropertyChanged("Day1End"); if (_IsDay1TimeSynced) SyncEnds(_Day1End);
-            }
+            set { if (_Day1End == value) return; _Day1End = value; OnPropertyChanged("Day1End"); if (_IsDay1TimeSynced) SyncEnds(_Day1End); }
         }
         [System.ComponentModel.DataObjectField(false, false, false)]
         public TimeSpan? Day2Start
@@ -268,7 +267,8 @@ namespace GarneTix.Types
         {
             get { return _Day3End; }
             set { if (_Day3End == value) return; _Day3End = value; OnPropertyChanged("Day3End"); if (_IsDay3TimeSynced) SyncEnds(_Day3End); }
-        }         [System.ComponentModel.DataObjectField(false, false, false)]
+        }
+        [System.ComponentModel.DataObjectField(false, false, false)]
         public TimeSpan? Day4Start
         {
             get { return _Day4Start; }
@@ -331,7 +331,8 @@ namespace GarneTix.Types
         {
             get { return _Day5End; }
             set { if (_Day5End == value) return; _Day5End = value; OnPropertyChanged("Day5End"); if (_IsDay5TimeSynced) SyncEnds(_Day5End); }
-        }         [System.ComponentModel.DataObjectField(false, false, false)]
+        }
+        [System.ComponentModel.DataObjectField(false, false, false)]
         public TimeSpan? Day6Start
         {
             get { return _Day6Start; }
